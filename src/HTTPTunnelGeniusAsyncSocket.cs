@@ -1,0 +1,547 @@
+using System;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace HTTP_Tunnel_Genius
+{
+	#region State Object
+	/// <summary>
+	/// Per-read buffer and the socket being read. A new one is made for each BeginReceive.
+	/// </summary>
+	public class StateObject
+	{
+		public Socket workSocket = null;
+		public const int BUFFER_SIZE = 4096;
+		public byte[] buffer = new byte[BUFFER_SIZE];
+		public StringBuilder sb = new StringBuilder();
+	}
+	#endregion
+
+	#region AsyncSchock Event Args
+	/// <summary>
+	/// Connection id, byte count and decoded payload passed to the relay's static events.
+	/// </summary>
+	public class AsyncSocketEventArgs: EventArgs
+	{
+		private int iThreadID;
+		private int iBytes;
+		private string sData;
+
+		public AsyncSocketEventArgs(int iThreadID, int iBytes, string sData)
+		{
+			this.iThreadID = iThreadID;
+			this.iBytes = iBytes;
+			this.sData = sData;
+		}
+		public int ThreadID
+		{
+			get { return iThreadID; }
+		}	
+		public int Bytes
+		{
+			get { return iBytes; }
+		}
+		public string Data
+		{
+			get { return sData; }
+		}
+
+	 }
+	#endregion
+
+	#region Async Socket Class
+	/// <summary>
+	/// Pumps bytes both ways between one accepted client socket (socProxy) and the outbound tunnel
+	/// socket. The configuration and the events are static, so every relay shares them.
+	/// </summary>
+	public class HTTPTunnelGeniusAsyncSocket
+	{
+		#region Variables
+		public static Byte[] bEND = new Byte[5]{0x0d, 0x0a, 0x30, 0x0d, 0x0a};
+	
+		public static string sProxyHostPort = "127.0.0.1:80";
+		public static string sTunnelProxyAddrPort = "127.0.0.1:80";
+		public static string sProxyDomainUser = @"domain\user";
+		public static string sProxyPassword = "password";
+		/// <summary>
+		/// Picks the route in Transprot: "NoProxy" connects direct, "MyProxy" and "DefProxy" go
+		/// through sProxyHostPort with CONNECT.
+		/// </summary>
+		public static string sProxySel="NoProxy";
+		/// <summary>
+		/// Raised in the constructor and lowered only in the finalizer, so it tracks objects that
+		/// are not yet collected, not live connections.
+		/// </summary>
+		public static int iActiveTransporters = 0;
+
+		private Socket socProxy;
+		private Socket socTunnel;
+		
+		private int iTransportID;
+		private bool sTunnelRecZERO;
+		private bool sProxyRecZERO;
+
+		#endregion
+
+		#region Event
+		/// <summary>
+		/// Raised with no null check. A handler must be attached before any relay starts, or the
+		/// call throws.
+		/// </summary>
+		public static event AsyncSocketConnectedEventHandler OnConnect;
+		public static event AsyncSocketDisconnectedEventHandler OnDisconnected;
+		public static event AsyncSocketSentEventHandler OnSent;
+		public static event AsyncSocketReceivedEventHandler OnReceived;
+		#endregion
+
+		#region Constructor
+		public HTTPTunnelGeniusAsyncSocket()
+		{
+			iActiveTransporters++;
+		}
+		#endregion
+
+		#region Destructor
+        ~HTTPTunnelGeniusAsyncSocket()
+        {
+            iActiveTransporters--;
+        }
+		#endregion
+
+		#region Methods
+		// Function to Setup
+		public int Transprot(Socket SocProxy, int iTrID)
+		{	
+			iTransportID = iTrID;
+			socProxy = SocProxy;
+
+            httptunnel httptun = new httptunnel();
+
+            string xprdsel = sProxySel;
+			switch (xprdsel)
+			{
+				case "NoProxy":
+					Console.WriteLine("NoProxy");
+					string[] xNopGetHostPort = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(xNopGetHostPort[0], xNopGetHostPort[1]);
+					break;
+
+				case "MyProxy":
+					string[] xMypGethostPrdHost = sProxyHostPort.Split(':');
+					string[] xMypGethostPrdtHost = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(xMypGethostPrdHost[0], xMypGethostPrdHost[1] , sProxyDomainUser, sProxyPassword, xMypGethostPrdtHost[0], xMypGethostPrdtHost[1]);
+					Console.WriteLine("MyProxy");
+					break;
+
+				case "DefProxy":
+					string[] xDefGethostPrdHost = sProxyHostPort.Split(':');
+					string[] xDefGethostPrdtHost = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(xDefGethostPrdHost[0], xDefGethostPrdHost[1], sProxyDomainUser, sProxyPassword, xDefGethostPrdtHost[0], xDefGethostPrdtHost[1]);
+					Console.WriteLine("DefProxy");
+					break;
+
+				// Any other value leaves socTunnel null, so the Connected check below throws.
+				default:
+					Console.WriteLine("DefProxy");
+					break;
+			}
+
+			if (socTunnel.Connected)
+			{
+				OnConnect(new AsyncSocketEventArgs(iTransportID,0,"null"));
+			}
+			else
+			{
+				OnDisconnected(new AsyncSocketEventArgs(iTransportID,0,"null"));
+				try
+				{
+					socProxy.Disconnect(false);
+				}
+				catch{}
+
+				try
+				{
+					socProxy.Close();
+				}
+				catch{}
+			
+				
+				// Aborts the calling thread once the client is closed, so the receive loops below
+				// are never reached on failure.
+				KillThisThread("t");
+			}
+
+			ReceiveProxy();
+			ReceiveTunnel();
+            
+            
+            // Returns the client socket handle as an int. It is read after the receives start, so
+            // the socket may already be closed by then.
+            return int.Parse(SocProxy.Handle.ToString());
+			
+		}
+		
+		private void ReceiveProxy()
+		{
+		
+			try
+			{
+				// Create the state object
+				StateObject objstate = new StateObject();
+				objstate.workSocket = socProxy;
+
+				// Begin recieving the data from the remote device
+				socProxy.BeginReceive( objstate.buffer, 0, StateObject.BUFFER_SIZE, 0,
+					new AsyncCallback( ReceivedDataFromProxy),objstate); 
+
+			}
+			catch(Exception e)
+			{
+				Console.WriteLine(e.Message.ToString());
+				KillThisThread("p");
+			}
+		}
+
+		private void ReceiveTunnel()
+		{
+			try
+			{
+				// Create the state object
+				StateObject objstate = new StateObject();
+				objstate.workSocket = socTunnel;
+
+
+				// Begin recieving the data from the remote device
+				socTunnel.BeginReceive( objstate.buffer, 0, StateObject.BUFFER_SIZE, 0, 
+					new AsyncCallback( ReceivedDataFromTunnel),objstate); 
+
+			}
+			catch(Exception e)
+			{
+				Console.WriteLine(e.Message.ToString());
+				KillThisThread("t");
+			}
+		}
+
+		private void ReceivedDataFromProxy(IAsyncResult ar)
+		{
+			
+			// Fetch a user-defined object that contains information
+			StateObject objstate = (StateObject)ar.AsyncState;
+
+			// Fetch a workerClient object from objstate 
+			Socket clientSocket = objstate.workSocket;
+			
+			try
+			{
+				// Read the remote device 
+				int iBytes = clientSocket.EndReceive(ar);
+				
+				Console.WriteLine(iBytes.ToString() + " Bytes Received From Proxy.");
+
+				if (iBytes > 0)
+				{
+						
+					// Blocking send of exactly the bytes read. The next receive is posted only
+					// after it returns, which keeps chunks in order.
+					socTunnel.Send(objstate.buffer,iBytes,SocketFlags.None);
+
+					Console.WriteLine(Encoding.UTF8.GetString(objstate.buffer,0,iBytes));
+
+					OnSent(new AsyncSocketEventArgs(iTransportID,iBytes,Encoding.UTF8.GetString(objstate.buffer,0,iBytes)));
+
+					// Re-arms the read. Each callback posts exactly one new BeginReceive, so at
+					// most one read is pending per direction.
+					ReceiveProxy();
+				}
+				else if (iBytes == 0)
+				{
+					
+					socTunnel.Send(objstate.buffer,iBytes,SocketFlags.None);
+
+					OnSent(new AsyncSocketEventArgs(iTransportID,iBytes,Encoding.UTF8.GetString(objstate.buffer,0,iBytes)));
+
+				
+					try
+					{
+						clientSocket.Shutdown(SocketShutdown.Both);
+					}
+					catch{}
+
+					try
+					{
+						clientSocket.Close();
+					}
+					catch{}
+
+					try
+					{
+						clientSocket.Disconnect(false);
+					}
+					catch{}
+				
+					KillThisThread("p");
+				}
+				else
+				{
+					// EndReceive never returns a negative count, so this branch is cleanup only,
+					// and sb is never filled.
+					if (objstate.sb.Length > 1)
+					{
+						//All of the data has been read
+						string strGet = objstate.sb.ToString();
+						Console.WriteLine(string.Format("Read {0} byte from socketdata = {1} ",
+							strGet.Length, strGet));		
+					}
+					try
+					{
+						try
+						{
+							clientSocket.Disconnect(false);
+						}
+						catch{}
+
+						try
+						{
+							clientSocket.Close();
+						}
+						catch{}
+						
+						KillThisThread("p");
+					}
+					catch{}
+				}
+			}
+			
+			catch
+			{
+				Console.WriteLine("Catch SocProxy");
+
+				try
+				{
+					clientSocket.Disconnect(false);
+				}
+				catch{}
+
+				try
+				{
+					clientSocket.Close();
+				}
+				catch{}
+
+				KillThisThread("p");
+			}
+		
+		}
+
+		private void ReceivedDataFromTunnel(IAsyncResult ar)
+		{
+			
+			// Fetch a user-defined object that contains information
+			StateObject objstate = (StateObject)ar.AsyncState;
+
+			// Fetch a workerClient object from objstate 
+			Socket clientSocket = objstate.workSocket;
+			
+			try
+			{
+				// Read the remote device 
+				int iBytes = clientSocket.EndReceive(ar);
+				
+				Console.WriteLine(iBytes.ToString() + " Bytes Received From Tunnel.");
+
+				if (iBytes > 0)
+				{
+
+					socProxy.Send(objstate.buffer,iBytes,SocketFlags.None);
+
+					OnReceived(new AsyncSocketEventArgs(iTransportID,iBytes,Encoding.UTF8.GetString(objstate.buffer,0,iBytes)));
+
+					ReceiveTunnel();
+				}
+				else if (iBytes == 0)
+				{
+					
+					socProxy.Send(objstate.buffer,iBytes,SocketFlags.None);
+
+					OnReceived(new AsyncSocketEventArgs(iTransportID,iBytes,Encoding.UTF8.GetString(objstate.buffer,0,iBytes)));
+
+				
+					try
+					{
+						clientSocket.Shutdown(SocketShutdown.Both);
+					}
+					catch{}
+
+					try
+					{
+						clientSocket.Close();
+					}
+					catch{}
+
+					try
+					{
+						clientSocket.Disconnect(false);
+					}
+					catch{}
+				
+					KillThisThread("t");
+				}
+				else
+				{
+		
+					if (objstate.sb.Length > 1)
+					{
+						//All of the data has been read
+						string strGet = objstate.sb.ToString();
+						Console.WriteLine(string.Format("Read {0} byte from socketdata = {1} ",
+							strGet.Length, strGet));		
+					}
+
+					try
+					{
+						clientSocket.Disconnect(false);
+					}
+					catch{}
+
+					try
+					{
+						clientSocket.Close();
+					}
+					catch{}
+				
+					KillThisThread("t");
+				}
+			}
+			catch( Exception er) 
+			{
+				try
+				{
+					clientSocket.Disconnect(false);
+				}
+				catch{}
+
+				try
+				{
+					clientSocket.Close();
+				}
+				catch{}
+
+				Console.WriteLine("Catch SocTunnel, Error Message:" + er.Message.ToString());
+				KillThisThread("t");
+			}
+		}
+
+		/// <summary>
+		/// "t" or "p" names the side that ended. If that side's socket is still connected it
+		/// returns; otherwise it closes the other socket, raises OnDisconnected, and aborts the
+		/// current thread. On a thread-pool callback thread, Abort ends that thread.
+		/// </summary>
+		private void KillThisThread(string p)
+		{
+			switch (p)
+			{
+				case "t":
+					Console.WriteLine("socTunnel.Connected: " + socTunnel.Connected.ToString() + "; socProxy.Connected:" + socProxy.Connected.ToString());
+
+					if (socTunnel.Connected == true)
+					{
+						break;
+					}
+					
+
+					try
+					{
+						 socProxy.Shutdown(SocketShutdown.Both);
+					}
+					catch{}
+
+					try
+					{
+						socProxy.Close();
+					}
+					catch{}
+
+					try
+					{
+						socProxy.Disconnect(false);
+					}
+					catch{}
+					try
+					{
+						OnDisconnected(new AsyncSocketEventArgs(iTransportID,0,"null"));
+					}
+					catch{}
+					Thread.CurrentThread.Abort();
+					break;
+
+
+				case "p":
+					Console.WriteLine("socProxy.Connected: " + socProxy.Connected.ToString() + "; socTunnel.Connected:" + socTunnel.Connected.ToString());
+
+					if (socProxy.Connected == true)
+					{
+						break;
+					}
+
+					try
+					{
+						 socTunnel.Shutdown(SocketShutdown.Both);
+					}
+					catch{}
+
+					try
+					{
+						socTunnel.Close();
+					}
+					catch{}
+
+					try
+					{
+						socTunnel.Disconnect(false);
+					}
+					catch{}
+
+					try
+					{
+						OnDisconnected(new AsyncSocketEventArgs(iTransportID,0,"null"));
+					}
+					catch{}
+
+					Thread.CurrentThread.Abort();
+					break;
+
+
+				default :
+					Console.WriteLine("Default case");
+					break;
+
+		}
+		}	
+
+		#endregion
+			
+
+		
+	}
+	#endregion
+
+
+	#region objTransports
+
+	/// <summary>
+	/// Holds the client socket and the tunnel socket of one connection.
+	/// </summary>
+	internal class objTransport
+	{
+		public Socket socProxy, socTunnel;
+		public objTransport(Socket socProxy, Socket socTunnel)
+		{
+			this.socProxy = socProxy;
+			this.socTunnel = socTunnel;
+		}
+	}
+	#endregion
+}

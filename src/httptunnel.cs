@@ -1,0 +1,369 @@
+using System;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using System.Net;
+using System.Text;
+using System.IO;
+
+using Microsoft.Win32; 
+
+namespace HTTP_Tunnel_Genius
+{
+	#region Class Objects
+	/// <summary>
+	/// Opens sockets to a web proxy or straight to a host, and issues an HTTP CONNECT for
+	/// tunnelling. The proxy address is shared through static fields, so init must run before the
+	/// proxy overloads.
+	/// </summary>
+	public class httptunnel
+	{
+		#region Class Variable
+		private static IPHostEntry proxyentry;
+		private static IPAddress proxyip;
+		private IPEndPoint proxyendpoint;
+		public Socket mysocket;
+		#endregion
+		
+		#region HTTP Class Methods
+		public httptunnel()
+		{
+		}
+		
+		/// <summary>
+		/// Resolves the proxy host once and keeps the first address. Every later proxy connect uses
+		/// it, whatever proxyipadd those calls pass.
+		/// </summary>
+		public static void init(string proxyipadd)
+		{
+			proxyentry=Dns.GetHostByName(proxyipadd);
+			proxyip=proxyentry.AddressList[0];
+		}
+
+		/// <summary>
+		/// Sends a CONNECT, and on a 200 status line downloads a sample file and adds the elapsed
+		/// time, the byte count and the rate to the proxy reply. Any exception comes back as the
+		/// proxy name plus the message, not as a throw.
+		/// </summary>
+		public string checkproxy(string proxyipadd, string port,string struid, string strpwd, string destip, string destport)
+		{
+			
+			try
+			{
+				int iport = int.Parse(port);
+				proxyendpoint=new IPEndPoint(proxyip,iport);
+
+				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				mysocket.ReceiveTimeout = 2000;
+				mysocket.SendTimeout = 2000;
+
+				mysocket.Connect(proxyendpoint);
+
+				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+			
+				// HTTP/1.0 CONNECT with Basic credentials. The blank line ends the header block,
+				// so the proxy will not answer until it is sent.
+				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
+			
+				byte []recievedBytes = new byte[1024];
+				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
+			
+				mysocket.Send(sentBytes, sentBytes.Length, 0);
+			
+				mysocket.ReceiveTimeout = 2000;
+				// Only a single read of up to 1024 bytes, so a status line split across packets is
+				// seen only in part.
+				mysocket.Receive(recievedBytes,1024,0);
+				
+				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+				
+
+				// Only the first line is searched for "200". If the reply has no newline, IndexOf
+				// gives -1, Substring throws, and the catch returns the error text.
+				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") != -1 )
+				{
+					
+					string precal = "GET http://www.relay-check.example/ht/sample.mp3 HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/ht/\r\n" + "Pragma: no-cache\r\n" + "Cache-Control: no-cache\r\n" + "Host: www.relay-host.example\r\n" + "\r\n";
+
+					byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+					
+					mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+					
+					
+					DateTime sTime = DateTime.Now;
+					int i = 1 ;
+					int cTotal = 0;
+
+					byte []cRecvBuffer = new byte[4096];
+					string sTemp="";
+					
+					// Reads until the server closes (Receive returns 0). A stall longer than the
+					// 2000 ms ReceiveTimeout throws and ends in the catch.
+					while (i > 0)
+					{
+						i =mysocket.Receive(cRecvBuffer, 4096, SocketFlags.None); 
+						cTotal +=i;
+						sTemp+= Encoding.ASCII.GetString(cRecvBuffer);
+					}
+
+					DateTime fTime = DateTime.Now ;
+					tmpresult = tmpresult.Replace("\0","");
+					// Ticks are 100 ns, so 10,000,000 ticks make one second. For example,
+					// 35,000,000 ticks give 3 seconds, with the fraction truncated.
+					long sPeriod = ((fTime.Ticks - sTime.Ticks) /(10000 * 1000));
+					
+					// Whole kilobytes divided by whole seconds, e.g. 300,000 bytes over 3 s gives
+					// 292/3 = 97. A download under one second gives sPeriod 0, the division
+					// throws, and the error text is returned.
+					long So = (cTotal/1024)/sPeriod;
+				
+					tmpresult =  tmpresult + "\r\n Time Spend:"+sPeriod+"Seconds, Downloaded:"+cTotal+"bites. Speed:"+ So  + " Kbps." + "\r\n";
+					
+					mysocket.Close();
+					return tmpresult;
+
+				}
+	
+				return tmpresult;
+			}
+			catch(Exception e)
+			{
+				return proxyipadd +"\r\n"+ e.Message.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Like checkproxy, but after a 200 it posts destip:destport to a check page. It returns
+		/// "OK" when the reply contains "host:portOK" and "Failed" otherwise. On a non-200 it
+		/// returns the proxy's status line.
+		/// </summary>
+		public string CheckForPost(string proxyipadd, string port,string struid, string strpwd, string destip, string destport)
+		{
+			
+			try
+			{
+				
+				int iport = int.Parse(port);
+				proxyendpoint=new IPEndPoint(proxyip,iport);
+				
+				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				mysocket.ReceiveTimeout = 2000;
+				mysocket.SendTimeout = 2000;
+
+				mysocket.Connect(proxyendpoint);
+
+				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+			
+				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
+			
+				byte []recievedBytes = new byte[1024];
+				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
+			
+				mysocket.Send(sentBytes, sentBytes.Length, 0);
+			
+				mysocket.ReceiveTimeout = 2000;
+				mysocket.Receive(recievedBytes,1024,0);
+				
+				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+				
+
+				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") != -1 )
+				{
+					
+					// "%3A" is the URL-encoded colon for the form body.
+					string spost = destip +"%3A" + destport; 
+					
+					int totalpostlen = 35 + spost.Length - 16;
+
+					tmpresult ="";
+
+					string precal = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
+
+					byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+					
+					mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+					
+					
+					byte[] cRecvBuffer = new byte[4096];
+					
+					mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
+
+					tmpresult = Encoding.UTF8.GetString(cRecvBuffer);
+
+					string chk="Failed";
+					if (tmpresult.IndexOf(destip+":"+destport+"OK") > -1)
+					{
+						chk="OK";
+					}
+
+
+				
+					mysocket.Close();
+					return chk ;
+
+				}
+	
+				return tmpresult.Substring(0, tmpresult.IndexOf("\n"));
+			}
+			catch(Exception e)
+			{
+				return proxyipadd +"\r\n"+ e.Message.ToString();
+			}
+		}
+
+		/// <summary>
+		/// The same POST check, but it connects straight to destip:destport with no proxy, and
+		/// allows 100 s timeouts.
+		/// </summary>
+		public string CheckForPost(string destip, string destport)
+		{
+		
+			try
+			{
+				// This overwrites the shared static proxyip, so proxy calls made after it connect
+				// to this host until init runs again.
+				proxyentry = Dns.GetHostEntry(destip);
+				proxyip=proxyentry.AddressList[0];
+				
+				int iport = int.Parse(destport);
+				proxyendpoint=new IPEndPoint(proxyip,iport);
+
+				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				mysocket.ReceiveTimeout = 100000;
+				mysocket.SendTimeout = 100000;
+
+				mysocket.Connect(proxyendpoint);
+				
+				
+				string spost = destip +"%3A" + destport; 
+					
+				int totalpostlen = 35 + spost.Length - 16;
+
+
+				string precal = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
+
+				byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+					
+				mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+					
+				byte[] cRecvBuffer = new byte[4096];
+					
+				mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
+
+				string tmpresult = Encoding.UTF8.GetString(cRecvBuffer);
+				
+				string chk="Failed";
+				if (tmpresult.IndexOf(destip+":"+destport+"OK") > -1)
+				{
+					chk="OK";
+				}
+
+				mysocket.Close();
+				return chk ;
+			}
+			catch(Exception e)
+			{
+				return destip +"\r\n"+ e.Message.ToString();
+			}
+		}
+
+
+		
+		/// <summary>
+		/// Returns the socket in every case. The caller tells success from failure by Connected,
+		/// which is false after the Close on a refused CONNECT or on an error.
+		/// </summary>
+		public Socket createHttpTunnel(string proxyipadd, string port,string struid, string strpwd, string destip, string destport)
+		{
+			try
+			{
+				int iport = int.Parse(port);
+				proxyendpoint=new IPEndPoint(proxyip,iport);
+				
+				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				mysocket.ReceiveTimeout = 2000;
+				mysocket.SendTimeout = 2000;
+
+				mysocket.Connect(proxyendpoint);
+
+				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+			
+				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
+
+				byte []recievedBytes = new byte[1024];
+				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
+			
+				mysocket.Send(sentBytes, sentBytes.Length, 0);
+			
+				mysocket.Receive(recievedBytes,1024,0);
+				
+				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+
+				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") == -1 )
+				{
+					mysocket.Close();
+					return mysocket;
+				}
+
+				return mysocket;
+			}
+			catch(Exception e)
+			{
+				// If the socket was never created, mysocket is null here, or it is the socket from
+				// an earlier call, and Close acts on that.
+				e.ToString();
+				mysocket.Close();
+
+				return mysocket;
+			}
+			
+
+		
+		}
+
+		/// <summary>
+		/// Direct TCP connect with no CONNECT handshake and no timeouts set. Failure is again shown
+		/// by a closed socket.
+		/// </summary>
+		public Socket createHttpTunnel(string destip, string destport)
+		{
+			try
+			{
+				proxyentry = Dns.GetHostEntry(destip);
+				proxyip=proxyentry.AddressList[0];
+				
+				int iport = int.Parse(destport);
+				proxyendpoint=new IPEndPoint(proxyip,iport);
+				
+				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				
+				mysocket.Connect(proxyendpoint);
+			}
+			
+			catch
+			{
+				mysocket.Close();
+
+				return mysocket;
+			}
+
+			return mysocket;
+		}
+
+		/// <summary>
+		/// Builds the Basic credential value: "uid:pwd" as UTF-8, then Base64.
+		/// </summary>
+		public string encodeUIDPWD(string uid, string pwd)
+		{
+			string  uidpwd= uid + ":" + pwd;
+			
+			Base64Encoder encoderdhtml = new Base64Encoder(Encoding.UTF8.GetBytes(uidpwd));
+			
+			StringBuilder due = new StringBuilder();
+			due.Append(encoderdhtml.GetEncoded());
+			
+			return due.ToString();
+		}
+		#endregion
+		#endregion
+	}
+}
