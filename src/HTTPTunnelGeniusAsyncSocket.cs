@@ -51,6 +51,13 @@ namespace HTTP_Tunnel_Genius
 	 }
 	#endregion
 
+	#region AsyncSocket Delegates
+	public delegate void AsyncSocketConnectedEventHandler(AsyncSocketEventArgs e);
+	public delegate void AsyncSocketDisconnectedEventHandler(AsyncSocketEventArgs e);
+	public delegate void AsyncSocketSentEventHandler(AsyncSocketEventArgs e);
+	public delegate void AsyncSocketReceivedEventHandler(AsyncSocketEventArgs e);
+	#endregion
+
 	#region Async Socket Class
 	/// <summary>
 	/// Pumps bytes both ways between one accepted client socket (socProxy) and the outbound tunnel

@@ -111,10 +111,9 @@ namespace HTTP_Tunnel_Genius
 					// 35,000,000 ticks give 3 seconds, with the fraction truncated.
 					long sPeriod = ((fTime.Ticks - sTime.Ticks) /(10000 * 1000));
 					
-					// Whole kilobytes divided by whole seconds, e.g. 300,000 bytes over 3 s gives
-					// 292/3 = 97. A download under one second gives sPeriod 0, the division
-					// throws, and the error text is returned.
-					long So = (cTotal/1024)/sPeriod;
+					// Whole kilobytes divided by the elapsed time in seconds, e.g. 300,000 bytes
+					// over 0.5 s gives 292/0.5 = 584, so a download under one second has a speed too.
+					long So = (long)((cTotal/1024)/((fTime.Ticks - sTime.Ticks) / 10000000.0));
 				
 					tmpresult =  tmpresult + "\r\n Time Spend:"+sPeriod+"Seconds, Downloaded:"+cTotal+"bites. Speed:"+ So  + " Kbps." + "\r\n";
 					
@@ -184,10 +183,15 @@ namespace HTTP_Tunnel_Genius
 					
 					
 					byte[] cRecvBuffer = new byte[4096];
+					int i = 1;
 					
-					mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
-
-					tmpresult = Encoding.UTF8.GetString(cRecvBuffer);
+					// Reads until the proxy closes, as the answer's headers and body may come in
+					// separate packets.
+					while (i > 0)
+					{
+						i = mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
+						tmpresult += Encoding.UTF8.GetString(cRecvBuffer, 0, i);
+					}
 
 					string chk="Failed";
 					if (tmpresult.IndexOf(destip+":"+destport+"OK") > -1)
@@ -246,10 +250,14 @@ namespace HTTP_Tunnel_Genius
 				mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
 					
 				byte[] cRecvBuffer = new byte[4096];
+				int i = 1;
+				string tmpresult = "";
 					
-				mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
-
-				string tmpresult = Encoding.UTF8.GetString(cRecvBuffer);
+				while (i > 0)
+				{
+					i = mysocket.Receive(cRecvBuffer , 4096, System.Net.Sockets.SocketFlags.None);
+					tmpresult += Encoding.UTF8.GetString(cRecvBuffer, 0, i);
+				}
 				
 				string chk="Failed";
 				if (tmpresult.IndexOf(destip+":"+destport+"OK") > -1)
