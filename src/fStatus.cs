@@ -6,19 +6,33 @@ namespace HTTP_Tunnel_Genius
 	#region Splash Form
 	/// <summary>
 	/// The splash shown while the settings load and the tunnel proxy is chosen. It lives on the UI
-	/// thread: sStatus reaches the label, and Cancel sets bCancel, whenever the caller lets the
-	/// message loop run (Application.DoEvents).
+	/// thread: the label shows each new sStatus, and Cancel sets bCancel, whenever the caller lets
+	/// the message loop run (Application.DoEvents).
 	/// </summary>
 	public class fStatus : Form
 	{
 		#region Variables
-		public static string sStatus = "";
 		public static bool bCancel = false;
+		private static string sCurrentStatus = "";
 		private static fStatus fsSplash = null;
 
 		private Label lStatus;
 		private Button bCancelSearch;
-		private Timer tStatus;
+		#endregion
+
+		#region Status
+		/// <summary>
+		/// The current step, shown on the splash while it is open. Set on the UI thread only.
+		/// </summary>
+		public static string sStatus
+		{
+			get { return sCurrentStatus; }
+			set
+			{
+				sCurrentStatus = value;
+				if (fsSplash != null) { fsSplash.lStatus.Text = value; }
+			}
+		}
 		#endregion
 
 		#region Form Status
@@ -45,11 +59,6 @@ namespace HTTP_Tunnel_Genius
 			fsSplash = null;
 		}
 
-		private void tStatus_Tick(object sender, EventArgs e)
-		{
-			if (lStatus.Text != sStatus) { lStatus.Text = sStatus; }
-		}
-
 		private void bCancelSearch_Click(object sender, EventArgs e)
 		{
 			bCancel = true;
@@ -61,7 +70,6 @@ namespace HTTP_Tunnel_Genius
 		{
 			this.lStatus = new Label();
 			this.bCancelSearch = new Button();
-			this.tStatus = new Timer();
 			this.SuspendLayout();
 			// 
 			// lStatus
@@ -77,12 +85,6 @@ namespace HTTP_Tunnel_Genius
 			this.bCancelSearch.Size = new System.Drawing.Size(75, 23);
 			this.bCancelSearch.Text = "Cancel";
 			this.bCancelSearch.Click += new System.EventHandler(this.bCancelSearch_Click);
-			// 
-			// tStatus
-			// 
-			this.tStatus.Enabled = true;
-			this.tStatus.Interval = 100;
-			this.tStatus.Tick += new System.EventHandler(this.tStatus_Tick);
 			// 
 			// fStatus
 			// 

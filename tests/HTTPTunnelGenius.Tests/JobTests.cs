@@ -134,12 +134,8 @@ namespace HTTPTunnelGenius.Tests
             fx.AssertLog("Downloading Fresh Proxy Servers");
             fx.AssertLog("Selected Proxy: 127.0.0.1:8081");
 
-            string sFile = Path.GetTempFileName();
-            File.WriteAllText(sFile, "67<353536?=5=6\u000F");
             fx.Set("status", "");
-            IAsyncResult arOpen = fx.PressLater("bOpen");
-            fx.AnswerFileDialog(sFile);
-            fx.fmMain.EndInvoke(arOpen);
+            fx.fmMain.EndInvoke(fx.OpenListFile("67<353536?=5=6\u000F"));
             fx.AssertLog("Reading Proxy Servers List From File");
             fx.AssertLog("Selected Proxy: 127.0.0.1:8081");
             Assert.DoesNotContain("127.0.0.1:8082", fx.Log());

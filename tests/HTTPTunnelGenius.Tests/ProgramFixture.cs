@@ -179,16 +179,27 @@ namespace HTTPTunnelGenius.Tests
             return sText;
         }
 
-        /// <summary>Picks sFile in the program's open-file dialog.</summary>
-        public void AnswerFileDialog(string sFile)
+        /// <summary>
+        /// Presses Get From File and picks a proxy.list holding sContent in the open-file dialog.
+        /// The file lies in a folder of its own, where the dialog opens: it makes thumbnails of the
+        /// images in the folder it shows, and Mono's dialog hangs when Open is pressed meanwhile.
+        /// </summary>
+        public IAsyncResult OpenListFile(string sContent)
         {
+            string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(sFolder);
+            File.WriteAllText(Path.Combine(sFolder, "proxy.list"), sContent);
             OpenFileDialog ofdList = Get<OpenFileDialog>("openFileDialog1");
+            ofdList.InitialDirectory = sFolder;
+
+            IAsyncResult arOpen = PressLater("bOpen");
             Form fDialog = WaitForForm(f => f.GetType().Name == "DialogForm");
             fDialog.Invoke((Action)(() =>
             {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bfAll).GetValue(ofdList)).Text = sFile;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bfAll).GetValue(ofdList)).Text = Path.Combine(sFolder, "proxy.list");
                 ((Button)typeof(FileDialog).GetField("openSaveButton", bfAll).GetValue(ofdList)).PerformClick();
             }));
+            return arOpen;
         }
 
         /// <summary>

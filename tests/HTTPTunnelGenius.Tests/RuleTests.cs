@@ -64,10 +64,8 @@ namespace HTTPTunnelGenius.Tests
         [Fact]
         public void ProxyListFileWithLineBreaks_IsRefused()
         {
-            string sFile = Path.GetTempFileName(), sTPs = fx.Cfg.sTPs;
-            File.WriteAllText(sFile, "127.0.0.1:8081\n127.0.0.1:8082\n");
-            IAsyncResult arOpen = fx.PressLater("bOpen");
-            fx.AnswerFileDialog(sFile);
+            string sTPs = fx.Cfg.sTPs;
+            IAsyncResult arOpen = fx.OpenListFile("127.0.0.1:8081\n127.0.0.1:8082\n");
             Assert.StartsWith("Please download proxy.list file", ProgramFixture.AnswerMessageBox("Wrong File!!!", DialogResult.OK));
             fx.fmMain.EndInvoke(arOpen);
             Assert.Equal(sTPs, fx.Cfg.sTPs);
