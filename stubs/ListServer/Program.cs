@@ -128,7 +128,7 @@ namespace ListServer
 			foreach (string sLine in File.ReadAllLines(Path.Combine(sStubs, "proxies.txt")))
 			{
 				string[] sField = sLine.Split(' ');
-				if (sField.Length < 3) { continue; }
+				if (sField.Length < 3 || sLine.StartsWith("#")) { continue; }
 				string sHostPort = sField[0], sProxyPort = sHostPort.Split(':')[1];
 				bool bOther = sProxyPort != "80" && sProxyPort != "8080" && sProxyPort != "443" && sProxyPort != "3128";
 				bool bTrans = sTrans == "" || sTrans.IndexOf(sField[1]) > -1;
