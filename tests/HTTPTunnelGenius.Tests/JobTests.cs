@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using HTTP_Tunnel_Genius;
 using Microsoft.Win32;
@@ -240,9 +241,9 @@ namespace HTTPTunnelGenius.Tests
             fx.Ui(() => fx.Get<Timer>("tTrafficANDSpeed").Enabled = false);
             try
             {
-                fx.Ui(() => typeof(fMain).GetMethod("checkUpdateToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(fmUpdate, new object[] { null, EventArgs.Empty }));
+                fx.Ui(() => typeof(fMain).GetMethod("checkUpdateToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fmUpdate, new object[] { null, EventArgs.Empty }));
                 Assert.True(ProgramFixture.WaitFor(() => fx.Get<bool>("bDownloadNewVersion"), 10));
-                IAsyncResult arTick = fx.fmMain.BeginInvoke((Action)(() => typeof(fMain).GetMethod("tTrafficANDSpeed_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(fmUpdate, new object[] { null, EventArgs.Empty })));
+                IAsyncResult arTick = fx.fmMain.BeginInvoke((Action)(() => typeof(fMain).GetMethod("tTrafficANDSpeed_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fmUpdate, new object[] { null, EventArgs.Empty })));
                 Assert.StartsWith("New Version Available!", ProgramFixture.AnswerMessageBox("Update Notification", DialogResult.Yes));
                 fx.fmMain.EndInvoke(arTick);
             }
