@@ -21,7 +21,7 @@ namespace HTTP_Tunnel_Genius
 
         private HTTPTunnelGeniusTCPListener htgTCPListener = new HTTPTunnelGeniusTCPListener();
         private HTTPTunnelGeniusSocket htgSocket = new HTTPTunnelGeniusSocket();
-        private static System.Collections.ArrayList alStatus = new System.Collections.ArrayList();
+        private static System.Collections.ArrayList alStatus = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList());
         
         private static int iTransportID = 1;
         
@@ -66,7 +66,7 @@ namespace HTTP_Tunnel_Genius
                 String[] sTMP = new String[3] { e.ThreadID.ToString(), "Received", e.BytesReceived.ToString() };
                 alStatus.Add(sTMP);
             }
-            lTotalBDownloaded += e.BytesReceived;
+            Interlocked.Add(ref lTotalBDownloaded, e.BytesReceived);
             
         }
 
@@ -77,7 +77,7 @@ namespace HTTP_Tunnel_Genius
                 String[] sTMP = new String[3] { e.ThreadID.ToString(), "Received", e.Bytes.ToString() };
                 alStatus.Add(sTMP);
             }
-            lTotalBDownloaded += e.Bytes;
+            Interlocked.Add(ref lTotalBDownloaded, e.Bytes);
         }
 
         void htgSocket_HTTPTunnelGeniusSocketSentEvent(object sender, HTTPTunnelGeniusSocketSentEventArgs e)
@@ -88,7 +88,7 @@ namespace HTTP_Tunnel_Genius
                 String[] sTMP2 = new String[3] { e.ThreadID.ToString(), "Host", getHost(e.DataSent) };
                 alStatus.Add(sTMP2);
             }
-            lTotalBUploaded += e.BytesSent;
+            Interlocked.Add(ref lTotalBUploaded, e.BytesSent);
         }
 
         void AsyncSocket_OnSent(AsyncSocketEventArgs e)
@@ -100,7 +100,7 @@ namespace HTTP_Tunnel_Genius
                 String[] sTMP2 = new String[3] { e.ThreadID.ToString(), "Host", getHost(e.Data) };
                 alStatus.Add(sTMP2);
             }
-            lTotalBUploaded += e.Bytes;
+            Interlocked.Add(ref lTotalBUploaded, e.Bytes);
 
         }
 
@@ -155,13 +155,13 @@ namespace HTTP_Tunnel_Genius
             
 
 
-            DelegateWithParameters dp = new HTTPTunnelGeniusAsyncSocket().Transprot;
-            dp.BeginInvoke(e.Socket, iTransportID, null, null);
-            int hash = int.Parse(e.Socket.Handle.ToString());
             {
                 String[] sTMP = new String[3] { iTransportID.ToString(), "Init", "Connecting..." };
                 alStatus.Add(sTMP);
             }
+            DelegateWithParameters dp = new HTTPTunnelGeniusAsyncSocket().Transprot;
+            dp.BeginInvoke(e.Socket, iTransportID, null, null);
+            int hash = int.Parse(e.Socket.Handle.ToString());
             
             status = System.DateTime.Now.ToString() + " - Started Tunnel ID: " + iTransportID.ToString() + ";\n" + status;
             iTransportID++;
@@ -232,6 +232,7 @@ namespace HTTP_Tunnel_Genius
                 alStatus.RemoveRange(0, 1);
                 iMax = alStatus.Count;
             }
+            else { alStatus.Clear(); }
             lvStatus.EndUpdate();
             
             timer1.Enabled = true;
@@ -243,7 +244,7 @@ namespace HTTP_Tunnel_Genius
             ListViewItem lvi = null;
             ListViewItem res = null;
             int i = 0;
-            while ((lvi = lvStatus.FindItemWithText(sThread, true, i)) != null)
+            while ((lvi = lvStatus.FindItemWithText(sThread, true, i, false)) != null)
             {
                 res = lvi;
                 i = lvi.Index + 1;
@@ -303,7 +304,7 @@ namespace HTTP_Tunnel_Genius
             String stmp="";
             try
             {
-                stmp = data.Substring(data.IndexOf(" "), data.IndexOf(" ",data.IndexOf(" ")+5)-data.IndexOf(" "));
+                stmp = data.Substring(data.IndexOf(" ")+1, data.IndexOf(" ",data.IndexOf(" ")+5)-data.IndexOf(" ")-1);
             }
             catch { };
             return stmp;
@@ -335,6 +336,7 @@ namespace HTTP_Tunnel_Genius
                     IWebProxy iwp = WebRequest.DefaultWebProxy;
                     Uri prencserver = new Uri("http://www.microsoft.com/");
                     Uri proxyURI = iwp.GetProxy(prencserver);
+                    if (proxyURI == prencserver) { cfg.sProxySel = "NoProxy"; goto case "NoProxy"; }
                     string dproxy = proxyURI.Host + ":" + proxyURI.Port.ToString();
                     if (dproxy.StartsWith("34.")) { dproxy = "203.0.113.20:80"; }
                     cfg.sProxyAddrPort = dproxy;
@@ -818,12 +820,12 @@ namespace HTTP_Tunnel_Genius
                 StreamReader swr = new StreamReader(wres.GetResponseStream(), Encoding.UTF8);
                 string sr = swr.ReadToEnd();
                 sr = sr.Replace("\r\n", "");
+                wres.Close();
+                swr.Close();
 
                 if (sr.IndexOf("fopen()") < 0 & sr.IndexOf("Service Unavailable") < 0 & sr.IndexOf("Error") < 0 & sr.Length > 8)
                 {
                     cfg.sTPs = sr;
-                    wres.Close();
-                    swr.Close();
                     status = DateTime.Now.ToString() + " - Downloaded Fresh Proxy List!!!\n" + status;
                     fStatus.sStatus = "Downloaded Fresh Proxy List!!!";
                     return sr;
@@ -858,11 +860,11 @@ namespace HTTP_Tunnel_Genius
                         StreamReader swr = new StreamReader(wres.GetResponseStream(), Encoding.UTF8);
                         string sr = swr.ReadToEnd();
                         sr = sr.Replace("\r\n", "");
+                        wres.Close();
+                        swr.Close();
                         if (sr.IndexOf("fopen()") < 0 & sr.IndexOf("Service Unavailable") < 0 & sr.IndexOf("Error") < 0 & sr.Length > 8)
                         {
                             cfg.sTPs = sr;
-                            wres.Close();
-                            swr.Close();
                             status = DateTime.Now.ToString() + " - Downloaded Fresh Proxy List!!!\n" + status;
                             fStatus.sStatus = "Downloaded Fresh Proxy List!!!";
                             cfg.sPRENCURL = ss2;
@@ -903,11 +905,11 @@ namespace HTTP_Tunnel_Genius
                         StreamReader swr = new StreamReader(wres.GetResponseStream(), Encoding.UTF8);
                         string sr = swr.ReadToEnd();
                         sr = sr.Replace("\r\n", "");
+                        wres.Close();
+                        swr.Close();
                         if (sr.IndexOf("fopen()") < 0 & sr.IndexOf("Service Unavailable") < 0 & sr.IndexOf("Error") < 0 & sr.Length > 8)
                         {
                             cfg.sTPs = sr;
-                            wres.Close();
-                            swr.Close();
                             status = DateTime.Now.ToString() + " - Downloaded Fresh Proxy List!!!\n" + status;
                             fStatus.sStatus = "Downloaded Fresh Proxy List!!!";
                             cfg.sPRENCURL = ss2;

@@ -1,8 +1,12 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using HTTP_Tunnel_Genius;
 using Microsoft.Win32;
@@ -84,6 +88,32 @@ namespace HTTPTunnelGenius.Tests
                 return Clipboard.GetText();
             });
             Assert.Equal(lviRow.SubItems[2].Text, sCopied);
+
+            // Ids count from 1 at a start: connection 1, still open while 10 and 11 come and go,
+            // keeps its own row.
+            fx.Set("iTransportID", 1);
+            using (TcpClient tcFirst = new TcpClient("127.0.0.1", 8080))
+            {
+                for (int i = 0; i < 10; i++) { ProgramFixture.Fetch("http://127.0.0.1:8000/later"); }
+                byte[] bRequest = Encoding.ASCII.GetBytes("GET http://127.0.0.1:8000/first HTTP/1.0\r\n\r\n");
+                tcFirst.GetStream().Write(bRequest, 0, bRequest.Length);
+                Assert.Contains("Stand-in page /first", new StreamReader(tcFirst.GetStream()).ReadToEnd());
+            }
+            Assert.True(ProgramFixture.WaitFor(() => fx.Ui(() => fx.Get<ListView>("lvStatus").Items.Cast<ListViewItem>().Any(lvi => lvi.SubItems[1].Text == "AthID:1" && lvi.SubItems[2].Text.Contains("/first") && lvi.SubItems[5].Text == "Disconnected")), 10));
+
+            // Socket callbacks queue their updates on many threads at once; none is lost.
+            ArrayList alStatus = fx.Get<ArrayList>("alStatus");
+            Action<AsyncSocketEventArgs> aReceived = (Action<AsyncSocketEventArgs>)Delegate.CreateDelegate(typeof(Action<AsyncSocketEventArgs>), fx.fmMain, typeof(fMain).GetMethod("AsyncSocket_OnReceived", BindingFlags.NonPublic | BindingFlags.Instance));
+            fx.Ui(() => { fx.Get<Timer>("timer1").Enabled = false; alStatus.Clear(); });
+            try
+            {
+                Parallel.For(0, 200000, i => aReceived(new AsyncSocketEventArgs(1, 1, "")));
+                Assert.Equal(200000, alStatus.Count);
+            }
+            finally
+            {
+                fx.Ui(() => { alStatus.Clear(); fx.Get<Timer>("timer1").Enabled = true; });
+            }
         }
 
         [Fact]
