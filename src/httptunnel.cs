@@ -112,8 +112,9 @@ namespace HTTP_Tunnel_Genius
 					long sPeriod = ((fTime.Ticks - sTime.Ticks) /(10000 * 1000));
 					
 					// Whole kilobytes divided by the elapsed time in seconds, e.g. 300,000 bytes
-					// over 0.5 s gives 292/0.5 = 584, so a download under one second has a speed too.
-					long So = (long)((cTotal/1024)/((fTime.Ticks - sTime.Ticks) / 10000000.0));
+					// over 0.5 s gives 292/0.5 = 584, so a download under one second has a speed too;
+					// at least one tick is taken, as the clock may not move during a fast download.
+					long So = (long)((cTotal/1024)/(Math.Max(fTime.Ticks - sTime.Ticks, 1) / 10000000.0));
 				
 					tmpresult =  tmpresult + "\r\n Time Spend:"+sPeriod+"Seconds, Downloaded:"+cTotal+"bites. Speed:"+ So  + " Kbps." + "\r\n";
 					
@@ -122,10 +123,12 @@ namespace HTTP_Tunnel_Genius
 
 				}
 	
+				mysocket.Close();
 				return tmpresult;
 			}
 			catch(Exception e)
 			{
+				if (mysocket != null) { mysocket.Close(); }
 				return proxyipadd +"\r\n"+ e.Message.ToString();
 			}
 		}
@@ -206,10 +209,12 @@ namespace HTTP_Tunnel_Genius
 
 				}
 	
+				mysocket.Close();
 				return tmpresult.Substring(0, tmpresult.IndexOf("\n"));
 			}
 			catch(Exception e)
 			{
+				if (mysocket != null) { mysocket.Close(); }
 				return proxyipadd +"\r\n"+ e.Message.ToString();
 			}
 		}
@@ -223,10 +228,10 @@ namespace HTTP_Tunnel_Genius
 		
 			try
 			{
-				// This overwrites the shared static proxyip, so proxy calls made after it connect
-				// to this host until init runs again.
-				proxyentry = Dns.GetHostEntry(destip);
-				proxyip=proxyentry.AddressList[0];
+				// Local to this call, so the shared proxy address that init set stays. The IPv4
+				// address is taken, as the socket is IPv4.
+				IPHostEntry proxyentry = Dns.GetHostEntry(destip);
+				IPAddress proxyip = Array.Find(proxyentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
 				
 				int iport = int.Parse(destport);
 				proxyendpoint=new IPEndPoint(proxyip,iport);
@@ -270,6 +275,7 @@ namespace HTTP_Tunnel_Genius
 			}
 			catch(Exception e)
 			{
+				if (mysocket != null) { mysocket.Close(); }
 				return destip +"\r\n"+ e.Message.ToString();
 			}
 		}
@@ -316,9 +322,10 @@ namespace HTTP_Tunnel_Genius
 			}
 			catch(Exception e)
 			{
-				// If the socket was never created, mysocket is null here, or it is the socket from
-				// an earlier call, and Close acts on that.
+				// If the socket was never created, a closed one is returned; mysocket may also be
+				// the socket from an earlier call, and Close acts on that.
 				e.ToString();
+				if (mysocket == null) { mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp); }
 				mysocket.Close();
 
 				return mysocket;
@@ -336,8 +343,8 @@ namespace HTTP_Tunnel_Genius
 		{
 			try
 			{
-				proxyentry = Dns.GetHostEntry(destip);
-				proxyip=proxyentry.AddressList[0];
+				IPHostEntry proxyentry = Dns.GetHostEntry(destip);
+				IPAddress proxyip = Array.Find(proxyentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
 				
 				int iport = int.Parse(destport);
 				proxyendpoint=new IPEndPoint(proxyip,iport);
@@ -349,6 +356,7 @@ namespace HTTP_Tunnel_Genius
 			
 			catch
 			{
+				if (mysocket == null) { mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp); }
 				mysocket.Close();
 
 				return mysocket;

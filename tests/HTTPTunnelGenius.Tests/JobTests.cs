@@ -246,6 +246,13 @@ namespace HTTPTunnelGenius.Tests
             fx.Ui(() => { rtbResp.Text = ""; fx.Get<TextBox>("tbSP").Text = "127.0.0.1:8081"; });
             fx.Press("bSingleProxyChecker");
             Assert.Contains("127.0.0.1:8081\nOK", fx.Ui(() => rtbResp.Text));
+
+            // A single check straight to another host leaves the checks through the proxy as they were.
+            fx.Ui(() => { fx.Get<TextBox>("tbSP").Text = "127.0.0.2:8082"; lbList.SelectedIndex = 1; });
+            fx.Press("bSingleProxyChecker");
+            fx.Ui(() => rtbResp.Text = "");
+            fx.Press("bProxyChecker");
+            Assert.Contains("127.0.0.1:8081\nOK", fx.Ui(() => rtbResp.Text));
         }
 
         [Fact]

@@ -58,6 +58,21 @@ namespace HTTPTunnelGenius.Tests
             Assert.Equal("", ProgramFixture.Fetch("http://127.0.0.1:8000/refused"));
             Assert.True(ProgramFixture.WaitFor(() => fx.Ui(() => fx.Get<ListView>("lvStatus").Items.Cast<ListViewItem>().Any(lvi => lvi.SubItems[5].Text == "Disconnected")), 10));
             fx.AssertLog("Disconnected from HTTPTunnel...");
+
+            // A proxy port or a tunnel port that is no number ends the same way.
+            foreach (string[] sSetup in new string[][] { new string[] { "rbSpecifyProxy", "127.0.0.1:80a", "127.0.0.1:8081" }, new string[] { "rbNoProxy", "", "127.0.0.1:80a" } })
+            {
+                fx.Ui(() =>
+                {
+                    fx.Get<RadioButton>(sSetup[0]).Checked = true;
+                    fx.Get<TextBox>("tbProxyHostIP").Text = sSetup[1];
+                    fx.Get<TextBox>("tbTunnelProxyHostIP").Text = sSetup[2];
+                    fx.Get<ListView>("lvStatus").Items.Clear();
+                });
+                fx.Press("bSaveSettings");
+                Assert.Equal("", ProgramFixture.Fetch("http://127.0.0.1:8000/refused"));
+                Assert.True(ProgramFixture.WaitFor(() => fx.Ui(() => fx.Get<ListView>("lvStatus").Items.Cast<ListViewItem>().Any(lvi => lvi.SubItems[5].Text == "Disconnected")), 10), sSetup[0]);
+            }
         }
 
         [Fact]
