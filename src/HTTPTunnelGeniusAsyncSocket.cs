@@ -106,14 +106,14 @@ namespace HTTP_Tunnel_Genius
 		#region Constructor
 		public HTTPTunnelGeniusAsyncSocket()
 		{
-			iActiveTransporters++;
+			Interlocked.Increment(ref iActiveTransporters);
 		}
 		#endregion
 
 		#region Destructor
         ~HTTPTunnelGeniusAsyncSocket()
         {
-            iActiveTransporters--;
+            Interlocked.Decrement(ref iActiveTransporters);
         }
 		#endregion
 
@@ -161,7 +161,6 @@ namespace HTTP_Tunnel_Genius
 			}
 			else
 			{
-				OnDisconnected(new AsyncSocketEventArgs(iTransportID,0,"null"));
 				try
 				{
 					socProxy.Disconnect(false);
@@ -175,9 +174,10 @@ namespace HTTP_Tunnel_Genius
 				catch{}
 			
 				
-				// Aborts the calling thread once the client is closed, so the receive loops below
-				// are never reached on failure.
+				// Raises OnDisconnected once the client is closed, and returns before the receive
+				// loops below.
 				KillThisThread("t");
+				return 0;
 			}
 
 			ReceiveProxy();
@@ -443,8 +443,8 @@ namespace HTTP_Tunnel_Genius
 
 		/// <summary>
 		/// "t" or "p" names the side that ended. If that side's socket is still connected it
-		/// returns; otherwise it closes the other socket, raises OnDisconnected, and aborts the
-		/// current thread. On a thread-pool callback thread, Abort ends that thread.
+		/// returns; otherwise it closes the other socket and raises OnDisconnected. It aborts no
+		/// thread, as it runs on thread-pool threads.
 		/// </summary>
 		private void KillThisThread(string p)
 		{
@@ -481,7 +481,6 @@ namespace HTTP_Tunnel_Genius
 						OnDisconnected(new AsyncSocketEventArgs(iTransportID,0,"null"));
 					}
 					catch{}
-					Thread.CurrentThread.Abort();
 					break;
 
 
@@ -517,7 +516,6 @@ namespace HTTP_Tunnel_Genius
 					}
 					catch{}
 
-					Thread.CurrentThread.Abort();
 					break;
 
 
