@@ -19,7 +19,7 @@ namespace HTTP_Tunnel_Genius
 	}
 	#endregion
 
-	#region AsyncSchock Event Args
+	#region AsyncSocket Event Args
 	/// <summary>
 	/// Connection id, byte count and decoded payload passed to the relay's static events.
 	/// </summary>
@@ -73,7 +73,7 @@ namespace HTTP_Tunnel_Genius
 		public static string sProxyDomainUser = @"domain\user";
 		public static string sProxyPassword = "password";
 		/// <summary>
-		/// Picks the route in Transprot: "NoProxy" connects direct, "MyProxy" and "DefProxy" go
+		/// Picks the route in Transport: "NoProxy" connects direct, "MyProxy" and "DefProxy" go
 		/// through sProxyHostPort with CONNECT.
 		/// </summary>
 		public static string sProxySel="NoProxy";
@@ -87,8 +87,8 @@ namespace HTTP_Tunnel_Genius
 		private Socket socTunnel;
 		
 		private int iTransportID;
-		private bool sTunnelRecZERO;
-		private bool sProxyRecZERO;
+		private bool bTunnelRecZERO;
+		private bool bProxyRecZERO;
 
 		#endregion
 
@@ -119,33 +119,32 @@ namespace HTTP_Tunnel_Genius
 
 		#region Methods
 		// Function to Setup
-		public int Transprot(Socket SocProxy, int iTrID)
+		public int Transport(Socket SocProxy, int iTrID)
 		{	
 			iTransportID = iTrID;
 			socProxy = SocProxy;
 
             httptunnel httptun = new httptunnel();
 
-            string xprdsel = sProxySel;
-			switch (xprdsel)
+			switch (sProxySel)
 			{
 				case "NoProxy":
 					Console.WriteLine("NoProxy");
-					string[] xNopGetHostPort = sTunnelProxyAddrPort.Split(':');
-					socTunnel = httptun.createHttpTunnel(xNopGetHostPort[0], xNopGetHostPort[1]);
+					string[] sTunnelHostPort = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(sTunnelHostPort[0], sTunnelHostPort[1]);
 					break;
 
 				case "MyProxy":
-					string[] xMypGethostPrdHost = sProxyHostPort.Split(':');
-					string[] xMypGethostPrdtHost = sTunnelProxyAddrPort.Split(':');
-					socTunnel = httptun.createHttpTunnel(xMypGethostPrdHost[0], xMypGethostPrdHost[1] , sProxyDomainUser, sProxyPassword, xMypGethostPrdtHost[0], xMypGethostPrdtHost[1]);
+					string[] sMyProxyHostPort = sProxyHostPort.Split(':');
+					string[] sMyTunnelHostPort = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(sMyProxyHostPort[0], sMyProxyHostPort[1] , sProxyDomainUser, sProxyPassword, sMyTunnelHostPort[0], sMyTunnelHostPort[1]);
 					Console.WriteLine("MyProxy");
 					break;
 
 				case "DefProxy":
-					string[] xDefGethostPrdHost = sProxyHostPort.Split(':');
-					string[] xDefGethostPrdtHost = sTunnelProxyAddrPort.Split(':');
-					socTunnel = httptun.createHttpTunnel(xDefGethostPrdHost[0], xDefGethostPrdHost[1], sProxyDomainUser, sProxyPassword, xDefGethostPrdtHost[0], xDefGethostPrdtHost[1]);
+					string[] sDefProxyHostPort = sProxyHostPort.Split(':');
+					string[] sDefTunnelHostPort = sTunnelProxyAddrPort.Split(':');
+					socTunnel = httptun.createHttpTunnel(sDefProxyHostPort[0], sDefProxyHostPort[1], sProxyDomainUser, sProxyPassword, sDefTunnelHostPort[0], sDefTunnelHostPort[1]);
 					Console.WriteLine("DefProxy");
 					break;
 
@@ -176,7 +175,7 @@ namespace HTTP_Tunnel_Genius
 				
 				// Raises OnDisconnected once the client is closed, and returns before the receive
 				// loops below.
-				KillThisThread("t");
+				EndConnection("t");
 				return 0;
 			}
 
@@ -186,7 +185,7 @@ namespace HTTP_Tunnel_Genius
             
             // Returns the client socket handle as an int. It is read after the receives start, so
             // the socket may already be closed by then.
-            return int.Parse(SocProxy.Handle.ToString());
+            return SocProxy.Handle.ToInt32();
 			
 		}
 		
@@ -206,8 +205,8 @@ namespace HTTP_Tunnel_Genius
 			}
 			catch(Exception e)
 			{
-				Console.WriteLine(e.Message.ToString());
-				KillThisThread("p");
+				Console.WriteLine(e.Message);
+				EndConnection("p");
 			}
 		}
 
@@ -227,8 +226,8 @@ namespace HTTP_Tunnel_Genius
 			}
 			catch(Exception e)
 			{
-				Console.WriteLine(e.Message.ToString());
-				KillThisThread("t");
+				Console.WriteLine(e.Message);
+				EndConnection("t");
 			}
 		}
 
@@ -289,7 +288,7 @@ namespace HTTP_Tunnel_Genius
 					}
 					catch{}
 				
-					KillThisThread("p");
+					EndConnection("p");
 				}
 				else
 				{
@@ -316,7 +315,7 @@ namespace HTTP_Tunnel_Genius
 						}
 						catch{}
 						
-						KillThisThread("p");
+						EndConnection("p");
 					}
 					catch{}
 				}
@@ -338,7 +337,7 @@ namespace HTTP_Tunnel_Genius
 				}
 				catch{}
 
-				KillThisThread("p");
+				EndConnection("p");
 			}
 		
 		}
@@ -394,7 +393,7 @@ namespace HTTP_Tunnel_Genius
 					}
 					catch{}
 				
-					KillThisThread("t");
+					EndConnection("t");
 				}
 				else
 				{
@@ -419,7 +418,7 @@ namespace HTTP_Tunnel_Genius
 					}
 					catch{}
 				
-					KillThisThread("t");
+					EndConnection("t");
 				}
 			}
 			catch( Exception er) 
@@ -436,8 +435,8 @@ namespace HTTP_Tunnel_Genius
 				}
 				catch{}
 
-				Console.WriteLine("Catch SocTunnel, Error Message:" + er.Message.ToString());
-				KillThisThread("t");
+				Console.WriteLine("Catch SocTunnel, Error Message:" + er.Message);
+				EndConnection("t");
 			}
 		}
 
@@ -446,7 +445,7 @@ namespace HTTP_Tunnel_Genius
 		/// returns; otherwise it closes the other socket and raises OnDisconnected. It aborts no
 		/// thread, as it runs on thread-pool threads.
 		/// </summary>
-		private void KillThisThread(string p)
+		private void EndConnection(string p)
 		{
 			switch (p)
 			{

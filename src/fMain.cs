@@ -159,7 +159,7 @@ namespace HTTP_Tunnel_Genius
                 String[] sTMP = new String[3] { iTransportID.ToString(), "Init", "Connecting..." };
                 alStatus.Add(sTMP);
             }
-            DelegateWithParameters dp = new HTTPTunnelGeniusAsyncSocket().Transprot;
+            DelegateWithParameters dp = new HTTPTunnelGeniusAsyncSocket().Transport;
             dp.BeginInvoke(e.Socket, iTransportID, null, null);
             int hash = int.Parse(e.Socket.Handle.ToString());
             
