@@ -58,13 +58,13 @@ namespace HTTP_Tunnel_Genius
 
 				mysocket.Connect(proxyendpoint);
 
-				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+				string strhead = encodeUIDPWD(struid, strpwd);
 			
 				// HTTP/1.0 CONNECT with Basic credentials. The blank line ends the header block,
 				// so the proxy will not answer until it is sent.
 				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
 			
-				byte []recievedBytes = new byte[1024];
+				byte []receivedBytes = new byte[1024];
 				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
 			
 				mysocket.Send(sentBytes, sentBytes.Length, 0);
@@ -72,9 +72,9 @@ namespace HTTP_Tunnel_Genius
 				mysocket.ReceiveTimeout = 2000;
 				// Only a single read of up to 1024 bytes, so a status line split across packets is
 				// seen only in part.
-				mysocket.Receive(recievedBytes,1024,0);
+				mysocket.Receive(receivedBytes,1024,0);
 				
-				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+				string tmpresult = Encoding.ASCII.GetString(receivedBytes);
 				
 
 				// Only the first line is searched for "200". If the reply has no newline, IndexOf
@@ -94,7 +94,6 @@ namespace HTTP_Tunnel_Genius
 					int cTotal = 0;
 
 					byte []cRecvBuffer = new byte[4096];
-					string sTemp="";
 					
 					// Reads until the server closes (Receive returns 0). A stall longer than the
 					// 2000 ms ReceiveTimeout throws and ends in the catch.
@@ -102,21 +101,20 @@ namespace HTTP_Tunnel_Genius
 					{
 						i =mysocket.Receive(cRecvBuffer, 4096, SocketFlags.None); 
 						cTotal +=i;
-						sTemp+= Encoding.ASCII.GetString(cRecvBuffer);
 					}
 
 					DateTime fTime = DateTime.Now ;
 					tmpresult = tmpresult.Replace("\0","");
 					// Ticks are 100 ns, so 10,000,000 ticks make one second. For example,
 					// 35,000,000 ticks give 3 seconds, with the fraction truncated.
-					long sPeriod = ((fTime.Ticks - sTime.Ticks) /(10000 * 1000));
+					long sPeriod = ((fTime.Ticks - sTime.Ticks) / TimeSpan.TicksPerSecond);
 					
 					// Whole kilobytes divided by the elapsed time in seconds, e.g. 300,000 bytes
 					// over 0.5 s gives 292/0.5 = 584, so a download under one second has a speed too;
 					// at least one tick is taken, as the clock may not move during a fast download.
-					long So = (long)((cTotal/1024)/(Math.Max(fTime.Ticks - sTime.Ticks, 1) / 10000000.0));
+					long speed = (long)((cTotal/1024)/(Math.Max(fTime.Ticks - sTime.Ticks, 1) / (double)TimeSpan.TicksPerSecond));
 				
-					tmpresult =  tmpresult + "\r\n Time Spend:"+sPeriod+"Seconds, Downloaded:"+cTotal+"bites. Speed:"+ So  + " Kbps." + "\r\n";
+					tmpresult =  tmpresult + "\r\n Time Spend:"+sPeriod+"Seconds, Downloaded:"+cTotal+"bites. Speed:"+ speed  + " Kbps." + "\r\n";
 					
 					mysocket.Close();
 					return tmpresult;
@@ -129,7 +127,7 @@ namespace HTTP_Tunnel_Genius
 			catch(Exception e)
 			{
 				if (mysocket != null) { mysocket.Close(); }
-				return proxyipadd +"\r\n"+ e.Message.ToString();
+				return proxyipadd +"\r\n"+ e.Message;
 			}
 		}
 
@@ -153,19 +151,19 @@ namespace HTTP_Tunnel_Genius
 
 				mysocket.Connect(proxyendpoint);
 
-				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+				string strhead = encodeUIDPWD(struid, strpwd);
 			
 				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
 			
-				byte []recievedBytes = new byte[1024];
+				byte []receivedBytes = new byte[1024];
 				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
 			
 				mysocket.Send(sentBytes, sentBytes.Length, 0);
 			
 				mysocket.ReceiveTimeout = 2000;
-				mysocket.Receive(recievedBytes,1024,0);
+				mysocket.Receive(receivedBytes,1024,0);
 				
-				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+				string tmpresult = Encoding.ASCII.GetString(receivedBytes);
 				
 
 				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") != -1 )
@@ -215,7 +213,7 @@ namespace HTTP_Tunnel_Genius
 			catch(Exception e)
 			{
 				if (mysocket != null) { mysocket.Close(); }
-				return proxyipadd +"\r\n"+ e.Message.ToString();
+				return proxyipadd +"\r\n"+ e.Message;
 			}
 		}
 
@@ -230,11 +228,11 @@ namespace HTTP_Tunnel_Genius
 			{
 				// Local to this call, so the shared proxy address that init set stays. The IPv4
 				// address is taken, as the socket is IPv4.
-				IPHostEntry proxyentry = Dns.GetHostEntry(destip);
-				IPAddress proxyip = Array.Find(proxyentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
+				IPHostEntry destentry = Dns.GetHostEntry(destip);
+				IPAddress destaddress = Array.Find(destentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
 				
 				int iport = int.Parse(destport);
-				proxyendpoint=new IPEndPoint(proxyip,iport);
+				proxyendpoint=new IPEndPoint(destaddress,iport);
 
 				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 				mysocket.ReceiveTimeout = 100000;
@@ -276,7 +274,7 @@ namespace HTTP_Tunnel_Genius
 			catch(Exception e)
 			{
 				if (mysocket != null) { mysocket.Close(); }
-				return destip +"\r\n"+ e.Message.ToString();
+				return destip +"\r\n"+ e.Message;
 			}
 		}
 
@@ -299,18 +297,18 @@ namespace HTTP_Tunnel_Genius
 
 				mysocket.Connect(proxyendpoint);
 
-				string strhead = encodeUIDPWD(struid.ToString(), strpwd.ToString());
+				string strhead = encodeUIDPWD(struid, strpwd);
 			
 				string sent = "CONNECT "+ destip +":"+ destport +" HTTP/1.0\r\n" + "Proxy-Authorization:Basic " +strhead+"\r\n" + "\r\n";
 
-				byte []recievedBytes = new byte[1024];
+				byte []receivedBytes = new byte[1024];
 				Byte[] sentBytes = Encoding.ASCII.GetBytes(sent);
 			
 				mysocket.Send(sentBytes, sentBytes.Length, 0);
 			
-				mysocket.Receive(recievedBytes,1024,0);
+				mysocket.Receive(receivedBytes,1024,0);
 				
-				string tmpresult = Encoding.ASCII.GetString(recievedBytes);
+				string tmpresult = Encoding.ASCII.GetString(receivedBytes);
 
 				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") == -1 )
 				{
@@ -320,11 +318,10 @@ namespace HTTP_Tunnel_Genius
 
 				return mysocket;
 			}
-			catch(Exception e)
+			catch
 			{
 				// If the socket was never created, a closed one is returned; mysocket may also be
 				// the socket from an earlier call, and Close acts on that.
-				e.ToString();
 				if (mysocket == null) { mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp); }
 				mysocket.Close();
 
@@ -343,11 +340,11 @@ namespace HTTP_Tunnel_Genius
 		{
 			try
 			{
-				IPHostEntry proxyentry = Dns.GetHostEntry(destip);
-				IPAddress proxyip = Array.Find(proxyentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
+				IPHostEntry destentry = Dns.GetHostEntry(destip);
+				IPAddress destaddress = Array.Find(destentry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
 				
 				int iport = int.Parse(destport);
-				proxyendpoint=new IPEndPoint(proxyip,iport);
+				proxyendpoint=new IPEndPoint(destaddress,iport);
 				
 				mysocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 				
@@ -372,12 +369,9 @@ namespace HTTP_Tunnel_Genius
 		{
 			string  uidpwd= uid + ":" + pwd;
 			
-			Base64Encoder encoderdhtml = new Base64Encoder(Encoding.UTF8.GetBytes(uidpwd));
+			Base64Encoder encoder = new Base64Encoder(Encoding.UTF8.GetBytes(uidpwd));
 			
-			StringBuilder due = new StringBuilder();
-			due.Append(encoderdhtml.GetEncoded());
-			
-			return due.ToString();
+			return encoder.GetEncoded();
 		}
 		#endregion
 		#endregion
