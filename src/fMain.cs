@@ -144,7 +144,7 @@ namespace HTTP_Tunnel_Genius
         void htgTCPListener_ListenerStartedEvent(object sender, ListenerStartedEventArgs e)
         {
             if (status.Length > 100000) { status = status.Substring(0, 1024); }
-            status = System.DateTime.Now.ToString() + " - Listener Started: " + e.Note.ToString() + ";\n" + status;
+            status = System.DateTime.Now.ToString() + " - Listener Started: " + e.Note + ";\n" + status;
         }
 
         void htgTCPListener_Connect(object sender, ConnectionEventEventArgs e)
@@ -161,7 +161,6 @@ namespace HTTP_Tunnel_Genius
             }
             DelegateWithParameters dp = new HTTPTunnelGeniusAsyncSocket().Transport;
             dp.BeginInvoke(e.Socket, iTransportID, null, null);
-            int hash = int.Parse(e.Socket.Handle.ToString());
             
             status = System.DateTime.Now.ToString() + " - Started Tunnel ID: " + iTransportID.ToString() + ";\n" + status;
             iTransportID++;
@@ -185,38 +184,35 @@ namespace HTTP_Tunnel_Genius
             if (toolStripButton_ConnectionStatus.Checked)
             while (iMax > 0)
             {
-                String stmp = "";
-
                 try
                 {
-                    stmp = ((String[])alStatus[0])[1].ToString();
-                    switch (stmp)
+                    switch (((String[])alStatus[0])[1])
                     {
                         case "Init":
                             ListViewItem lvi = lvStatus.Items.Add(Convert.ToString(lvStatus.Items.Count + 1));
-                            lvi.SubItems.Add("AthID:" + ((String[])alStatus[0])[0].ToString());
+                            lvi.SubItems.Add("AthID:" + ((String[])alStatus[0])[0]);
                             lvi.SubItems.Add("");
                             lvi.SubItems.Add("0");
                             lvi.SubItems.Add("0");
-                            lvi.SubItems.Add(((String[])alStatus[0])[2].ToString());
+                            lvi.SubItems.Add(((String[])alStatus[0])[2]);
                             break;
                         case "Status":
-                            findlvitem("AthID:" + ((String[])alStatus[0])[0].ToString()).SubItems[5].Text = ((String[])alStatus[0])[2].ToString();
+                            findlvitem("AthID:" + ((String[])alStatus[0])[0]).SubItems[5].Text = ((String[])alStatus[0])[2];
                             break;
                         case "Host":
-                            ListViewItem lv = findlvitem("AthID:" + ((String[])alStatus[0])[0].ToString());
+                            ListViewItem lv = findlvitem("AthID:" + ((String[])alStatus[0])[0]);
                             if (lv.SubItems[2].Text == "" || lv.SubItems[2].Text == null)
-                                lv.SubItems[2].Text = ((String[])alStatus[0])[2].ToString();
+                                lv.SubItems[2].Text = ((String[])alStatus[0])[2];
                             break;
                         case "Sent":
-                            ListViewItem lvSent = findlvitem("AthID:" + ((String[])alStatus[0])[0].ToString());
-                            int isent = int.Parse(lvSent.SubItems[3].Text) + int.Parse(((String[])alStatus[0])[2].ToString());
+                            ListViewItem lvSent = findlvitem("AthID:" + ((String[])alStatus[0])[0]);
+                            int isent = int.Parse(lvSent.SubItems[3].Text) + int.Parse(((String[])alStatus[0])[2]);
                             lvSent.SubItems[3].Text = isent.ToString();
                             break;
                         case "Received":
-                            ListViewItem lvReceived = findlvitem("AthID:" + ((String[])alStatus[0])[0].ToString());
-                            int i2 = int.Parse(lvReceived.SubItems[4].Text) + int.Parse(((String[])alStatus[0])[2].ToString());
-                            lvReceived.SubItems[4].Text = i2.ToString();
+                            ListViewItem lvReceived = findlvitem("AthID:" + ((String[])alStatus[0])[0]);
+                            int ireceived = int.Parse(lvReceived.SubItems[4].Text) + int.Parse(((String[])alStatus[0])[2]);
+                            lvReceived.SubItems[4].Text = ireceived.ToString();
                             break;
                         default:
                             Console.WriteLine("Default case");
@@ -227,7 +223,7 @@ namespace HTTP_Tunnel_Genius
                 }
                 catch (Exception Ex)
                 {
-                    status = Ex.Message.ToString() + "\n" + status;
+                    status = Ex.Message + "\n" + status;
                 }
                 alStatus.RemoveRange(0, 1);
                 iMax = alStatus.Count;
@@ -334,9 +330,9 @@ namespace HTTP_Tunnel_Genius
                     gbCustomProxy.Enabled = false;
                     HTTPTunnelGeniusAsyncSocket.sProxySel = cfg.sProxySel;
                     IWebProxy iwp = WebRequest.DefaultWebProxy;
-                    Uri prencserver = new Uri("http://www.microsoft.com/");
-                    Uri proxyURI = iwp.GetProxy(prencserver);
-                    if (proxyURI == prencserver) { cfg.sProxySel = "NoProxy"; goto case "NoProxy"; }
+                    Uri destinationURI = new Uri("http://www.microsoft.com/");
+                    Uri proxyURI = iwp.GetProxy(destinationURI);
+                    if (proxyURI == destinationURI) { cfg.sProxySel = "NoProxy"; goto case "NoProxy"; }
                     string dproxy = proxyURI.Host + ":" + proxyURI.Port.ToString();
                     if (dproxy.StartsWith("34.")) { dproxy = "203.0.113.20:80"; }
                     cfg.sProxyAddrPort = dproxy;
@@ -462,21 +458,21 @@ namespace HTTP_Tunnel_Genius
                 cfg.sTPs = GetPublicProxyServers(); cfg.iTPs = 0; cfg.Save(); }
             string[] sTPs = Decode(cfg.sTPs).Split('\n');
             httptunnel htt = new httptunnel();
-            bool bUseDefaultProxy;
+            bool bCheckDirect;
             
             switch (cfg.sProxySel)
             {
                 case "NoProxy":
-                    bUseDefaultProxy = true;
+                    bCheckDirect = true;
                     break;
                 case "MyProxy":
-                    bUseDefaultProxy = false;
+                    bCheckDirect = false;
                     break;
                 case "DefProxy":
-                    bUseDefaultProxy = false;
+                    bCheckDirect = false;
                     break;
                 default:
-                    bUseDefaultProxy = true;
+                    bCheckDirect = true;
                     break;
             }
 
@@ -486,25 +482,25 @@ namespace HTTP_Tunnel_Genius
             {
                 if (fStatus.bCancel) { fStatus.bCancel = false; return "cache-mex-roma-2.uninet.net.mx:8080"; }
                 Application.DoEvents();
-                string res0x = "";
-                status = System.DateTime.Now.ToString() + " - Testing Proxy: " + sTPs[cfg.iTPs].ToString() + "\n" + status;
-                fStatus.sStatus = "Testing Proxy: " + sTPs[cfg.iTPs].ToString();
-                if (bUseDefaultProxy) {
-                    res0x = htt.CheckForPost(sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
+                string sCheckResult = "";
+                status = System.DateTime.Now.ToString() + " - Testing Proxy: " + sTPs[cfg.iTPs] + "\n" + status;
+                fStatus.sStatus = "Testing Proxy: " + sTPs[cfg.iTPs];
+                if (bCheckDirect) {
+                    sCheckResult = htt.CheckForPost(sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
                 }
                 else
                 {
-                    res0x = htt.CheckForPost(cfg.sProxyAddrPort.Split(':')[0], cfg.sProxyAddrPort.Split(':')[1], cfg.sProxydomainuser, cfg.sProxyPassword, sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
+                    sCheckResult = htt.CheckForPost(cfg.sProxyAddrPort.Split(':')[0], cfg.sProxyAddrPort.Split(':')[1], cfg.sProxydomainuser, cfg.sProxyPassword, sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
                 }
-                if (res0x == "OK")
+                if (sCheckResult == "OK")
                 {
-                    status = System.DateTime.Now.ToString() + " - Selected Proxy: " + sTPs[cfg.iTPs].ToString() + "\n" + status;
-                    fStatus.sStatus = "Selected Proxy: " + sTPs[cfg.iTPs].ToString();
+                    status = System.DateTime.Now.ToString() + " - Selected Proxy: " + sTPs[cfg.iTPs] + "\n" + status;
+                    fStatus.sStatus = "Selected Proxy: " + sTPs[cfg.iTPs];
                     return sTPs[cfg.iTPs];
                 }
                 else
                 {
-                    status = System.DateTime.Now.ToString() + " - Response From: " + sTPs[cfg.iTPs].ToString() + " - " + res0x + "\n" + status;
+                    status = System.DateTime.Now.ToString() + " - Response From: " + sTPs[cfg.iTPs] + " - " + sCheckResult + "\n" + status;
                 }
                 cfg.iTPs++; cfg.Save();
             }
@@ -519,26 +515,26 @@ namespace HTTP_Tunnel_Genius
             {
                 if (fStatus.bCancel) { fStatus.bCancel = false; return "cache-mex-roma-2.uninet.net.mx:8080"; }
                 Application.DoEvents();
-                string res1x = "";
-                status = System.DateTime.Now.ToString() + " - Testing Proxy: " + sTPs[cfg.iTPs].ToString() + "\n" + status;
-                fStatus.sStatus = "Testing Proxy: " + sTPs[cfg.iTPs].ToString();
-                if (bUseDefaultProxy)
+                string sCheckResult = "";
+                status = System.DateTime.Now.ToString() + " - Testing Proxy: " + sTPs[cfg.iTPs] + "\n" + status;
+                fStatus.sStatus = "Testing Proxy: " + sTPs[cfg.iTPs];
+                if (bCheckDirect)
                 {
-                    res1x = htt.CheckForPost(sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
+                    sCheckResult = htt.CheckForPost(sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
                 }
                 else
                 {
-                    res1x = htt.CheckForPost(cfg.sProxyAddrPort.Split(':')[0], cfg.sProxyAddrPort.Split(':')[1], cfg.sProxydomainuser, cfg.sProxyPassword, sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
+                    sCheckResult = htt.CheckForPost(cfg.sProxyAddrPort.Split(':')[0], cfg.sProxyAddrPort.Split(':')[1], cfg.sProxydomainuser, cfg.sProxyPassword, sTPs[cfg.iTPs].Split(':')[0], sTPs[cfg.iTPs].Split(':')[1]);
                 }
-                if (res1x == "OK")
+                if (sCheckResult == "OK")
                 {
-                    status = System.DateTime.Now.ToString() + " - Selected Proxy: " + sTPs[cfg.iTPs].ToString() + "\n" + status;
-                    fStatus.sStatus = "Selected Proxy: " + sTPs[cfg.iTPs].ToString();
+                    status = System.DateTime.Now.ToString() + " - Selected Proxy: " + sTPs[cfg.iTPs] + "\n" + status;
+                    fStatus.sStatus = "Selected Proxy: " + sTPs[cfg.iTPs];
                     return sTPs[cfg.iTPs];
                 }
                 else
                 {
-                    status = System.DateTime.Now.ToString() + " - Response From: " + sTPs[cfg.iTPs].ToString() + " - " + res1x + "\n" + status;
+                    status = System.DateTime.Now.ToString() + " - Response From: " + sTPs[cfg.iTPs] + " - " + sCheckResult + "\n" + status;
                 }
                 cfg.iTPs++; cfg.Save();
             }
@@ -618,12 +614,12 @@ namespace HTTP_Tunnel_Genius
 
         void checkproxy()
         {
-            httptunnel htt = new httptunnel(); string[] split2 = cfg.sProxyAddrPort.Split(':');
+            httptunnel htt = new httptunnel(); string[] sProxyAddrPort = cfg.sProxyAddrPort.Split(':');
 
             if (lbProxyList.SelectedIndex > -1)
             {
-                string[] split = lbProxyList.Items[lbProxyList.SelectedIndex].ToString().Split(':');
-                string s = htt.CheckForPost(split2[0], split2[1], cfg.sProxydomainuser, cfg.sProxyPassword, split[0], split[1]);
+                string[] sCheckedHostPort = lbProxyList.Items[lbProxyList.SelectedIndex].ToString().Split(':');
+                string s = htt.CheckForPost(sProxyAddrPort[0], sProxyAddrPort[1], cfg.sProxydomainuser, cfg.sProxyPassword, sCheckedHostPort[0], sCheckedHostPort[1]);
                 rtbResp.Text = "\n\n------------------------------------------------------------\n" + lbProxyList.Items[lbProxyList.SelectedIndex].ToString() + "\n" + s + "\n" + rtbResp.Text;
                 Application.DoEvents();
             }
@@ -631,8 +627,8 @@ namespace HTTP_Tunnel_Genius
             {
                 for (int i = 0; i < lbProxyList.Items.Count; i++)
                 {
-                    string[] split = lbProxyList.Items[i].ToString().Split(':');
-                    string s = htt.CheckForPost(split2[0], split2[1], cfg.sProxydomainuser, cfg.sProxyPassword, split[0], split[1]);
+                    string[] sCheckedHostPort = lbProxyList.Items[i].ToString().Split(':');
+                    string s = htt.CheckForPost(sProxyAddrPort[0], sProxyAddrPort[1], cfg.sProxydomainuser, cfg.sProxyPassword, sCheckedHostPort[0], sCheckedHostPort[1]);
                     rtbResp.Text = "\n\n------------------------------------------------------------\n" + lbProxyList.Items[i].ToString() + "\n" + s + "\n" + rtbResp.Text;
                     Application.DoEvents();
                 }
@@ -652,7 +648,7 @@ namespace HTTP_Tunnel_Genius
 
             try
             {
-                double Speed = (lTotalBDownloaded - lPreviousTotalBDownloaded) / 1024 / (secdiff / 10000000);
+                double Speed = (lTotalBDownloaded - lPreviousTotalBDownloaded) / 1024 / (secdiff / TimeSpan.TicksPerSecond);
 
                 Speed -= (Speed - dPreviousSpeed) / 4;
                 tssSpeed.Text = "Download Speed: " + Speed.ToString("0.00") + " Kbps";
@@ -720,7 +716,7 @@ namespace HTTP_Tunnel_Genius
             if (!timer1.Enabled)
                 return;
 
-            if (DateTime.Now.Ticks<dtNI.Ticks+10000000)
+            if (DateTime.Now.Ticks<dtNI.Ticks+TimeSpan.TicksPerSecond)
                 niGenius.Icon = Properties.rGenius.active;
             else
                 niGenius.Icon = Properties.rGenius.connected;
@@ -731,17 +727,17 @@ namespace HTTP_Tunnel_Genius
         private void bSingleProxyChecker_Click(object sender, EventArgs e)
         {
             httptunnel htt = new httptunnel();
-            string[] split2 = cfg.sProxyAddrPort.Split(':');
+            string[] sProxyAddrPort = cfg.sProxyAddrPort.Split(':');
 
 
-            string[] split = tbSP.Text.ToString().Split(':');
+            string[] sCheckedHostPort = tbSP.Text.Split(':');
             string s = String.Empty;
             if (rbSpecifyProxy.Checked)
-                s = htt.CheckForPost(split2[0], split2[1], cfg.sProxydomainuser, cfg.sProxyPassword, split[0], split[1]);
+                s = htt.CheckForPost(sProxyAddrPort[0], sProxyAddrPort[1], cfg.sProxydomainuser, cfg.sProxyPassword, sCheckedHostPort[0], sCheckedHostPort[1]);
             else
-                s = htt.CheckForPost(split[0], split[1]);
+                s = htt.CheckForPost(sCheckedHostPort[0], sCheckedHostPort[1]);
             
-            rtbResp.Text = "\n\n------------------------------------------------------------\n" + tbSP.Text.ToString() + "\n" + s + "\n" + rtbResp.Text;
+            rtbResp.Text = "\n\n------------------------------------------------------------\n" + tbSP.Text + "\n" + s + "\n" + rtbResp.Text;
             Application.DoEvents();
 
         }
@@ -806,10 +802,9 @@ namespace HTTP_Tunnel_Genius
             }
             catch { uri = ""; }
 
-            string ss = cfg.sPRENCURL;
             try
             {
-                HttpWebRequest wreq = (HttpWebRequest)WebRequest.Create(ss + uri);
+                HttpWebRequest wreq = (HttpWebRequest)WebRequest.Create(cfg.sPRENCURL + uri);
                 IWebProxy wProxy = WebRequest.DefaultWebProxy;
                 wProxy.Credentials = CredentialCache.DefaultCredentials;
                 wreq.Proxy = wProxy;
@@ -838,7 +833,7 @@ namespace HTTP_Tunnel_Genius
             }
             catch (Exception ex)
             {
-                status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message.ToString() + ")\n" + status;
+                status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message + ")\n" + status;
                 fStatus.sStatus = "Proxy Server List Download Error!!!";
             }
 
@@ -879,7 +874,7 @@ namespace HTTP_Tunnel_Genius
                     }
                     catch (Exception ex)
                     {
-                        status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message.ToString() + ")\n" + status;
+                        status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message + ")\n" + status;
                         fStatus.sStatus = "Proxy Server List Download Error!!!";
                     }
                 }
@@ -924,7 +919,7 @@ namespace HTTP_Tunnel_Genius
                     }
                     catch (Exception ex)
                     {
-                        status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message.ToString() + ")\n" + status;
+                        status = DateTime.Now.ToString() + " - Proxy Server List Download Error!!!(" + ex.Message + ")\n" + status;
                         fStatus.sStatus = "Proxy Server List Download Error!!!";
                     }
                 }
@@ -934,13 +929,13 @@ namespace HTTP_Tunnel_Genius
 
         private void button2_Click(object sender, EventArgs e)
         {
-            string prenc0x = GetPublicProxyServers();
-            prenc0x = Decode(prenc0x);
-            String[] pl3 = prenc0x.Split('\n');
+            string sProxyList = GetPublicProxyServers();
+            sProxyList = Decode(sProxyList);
+            String[] sProxies = sProxyList.Split('\n');
             lbProxyList.Items.Clear();
-            for (int i = 0; i < pl3.Length - 1; i++)
+            for (int i = 0; i < sProxies.Length - 1; i++)
             {
-                lbProxyList.Items.Add(pl3[i].ToString());
+                lbProxyList.Items.Add(sProxies[i]);
             }
         }
 
@@ -950,7 +945,7 @@ namespace HTTP_Tunnel_Genius
             sStr = "";
             for (int i=0;i<c.Length;i++)
             {
-                c[i] = (char)((int)c[i] - 5);
+                c[i] = (char)(c[i] - 5);
                 sStr = sStr + c[i].ToString();
             }
             return sStr;
@@ -962,7 +957,7 @@ namespace HTTP_Tunnel_Genius
             sStr = "";
             for (int i = 0; i < c.Length; i++)
             {
-                c[i] = (char)((int)c[i] + 5);
+                c[i] = (char)(c[i] + 5);
                 sStr = sStr + c[i].ToString();
             }
             return sStr;
@@ -1019,7 +1014,6 @@ namespace HTTP_Tunnel_Genius
                 wres.Close();
                 swr.Close();
 
-                System.IO.FileInfo a = new FileInfo(Application.ExecutablePath.ToString());
                 if (sr.IndexOf("fopen()") < 0 & sr.IndexOf("Service Unavailable") < 0 & sr.IndexOf("Error") < 0 & sr.Length > 8)
                 {
                     if (bCheckForNewVersion && sr != "04/13/2013") { bDownloadNewVersion = true; bCheckForNewVersion = false; }
@@ -1122,7 +1116,7 @@ namespace HTTP_Tunnel_Genius
                         sr = Decode(sr);
 
                         cfg.sPRENCURLLIST = sr;
-                        cfg.sPRENCURL = sr.Split(',')[0].ToString();
+                        cfg.sPRENCURL = sr.Split(',')[0];
                         cfg.Save();
                         bDownloadPRENCSERVERSLIST = false;
                     }
