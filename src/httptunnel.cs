@@ -82,11 +82,11 @@ namespace HTTP_Tunnel_Genius
 				if ( tmpresult.Substring(0, tmpresult.IndexOf("\n")).IndexOf("200") != -1 )
 				{
 					
-					string precal = "GET http://www.relay-check.example/ht/sample.mp3 HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/ht/\r\n" + "Pragma: no-cache\r\n" + "Cache-Control: no-cache\r\n" + "Host: www.relay-host.example\r\n" + "\r\n";
+					string request = "GET http://www.relay-check.example/ht/sample.mp3 HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/ht/\r\n" + "Pragma: no-cache\r\n" + "Cache-Control: no-cache\r\n" + "Host: www.relay-host.example\r\n" + "\r\n";
 
-					byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+					byte[] requestBytes = Encoding.ASCII.GetBytes(request);
 					
-					mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+					mysocket.Send(requestBytes, requestBytes.Length, System.Net.Sockets.SocketFlags.None);
 					
 					
 					DateTime sTime = DateTime.Now;
@@ -176,11 +176,11 @@ namespace HTTP_Tunnel_Genius
 
 					tmpresult ="";
 
-					string precal = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
+					string request = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
 
-					byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+					byte[] requestBytes = Encoding.ASCII.GetBytes(request);
 					
-					mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+					mysocket.Send(requestBytes, requestBytes.Length, System.Net.Sockets.SocketFlags.None);
 					
 					
 					byte[] cRecvBuffer = new byte[4096];
@@ -246,11 +246,11 @@ namespace HTTP_Tunnel_Genius
 				int totalpostlen = 35 + spost.Length - 16;
 
 
-				string precal = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
+				string request = "POST http://www.relay-check.example/post.php HTTP/1.0\r\n" + "Accept: */*\r\n" + "Referer: http://www.relay-check.example/post.php\r\n" + "Accept-Language: en-us\r\n" + "Content-Type: application/x-www-form-urlencoded\r\n" + "UA-CPU: x86\r\n" + "Host: www.relay-host.example\r\n" + "Content-Length: " +totalpostlen.ToString()+ "\r\n" + "Connection: Keep-Alive\r\n" + "Pragma: no-cache\r\n" + "Cookie: culture=en-US\r\n" + "\r\n" + "tProxy="+ spost +"&submit=POST";
 
-				byte[] precalBytes = Encoding.ASCII.GetBytes(precal);
+				byte[] requestBytes = Encoding.ASCII.GetBytes(request);
 					
-				mysocket.Send(precalBytes, precalBytes.Length, System.Net.Sockets.SocketFlags.None);
+				mysocket.Send(requestBytes, requestBytes.Length, System.Net.Sockets.SocketFlags.None);
 					
 				byte[] cRecvBuffer = new byte[4096];
 				int i = 1;
